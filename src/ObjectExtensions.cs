@@ -1,7 +1,5 @@
 using System;
-using VelraTro.Security.Model.Dtos.QianNan;
 using VelraTro.Security.Model.Enums.Common;
-using VelraTro.Security.Model.Enums.GZ;
 using Newtonsoft.Json;
 
 namespace VelraTro.Security.Upstream.QianNan

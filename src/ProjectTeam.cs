@@ -1,4 +1,3 @@
-using VelraTro.Security.Model.Qiannan;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

@@ -4,6 +4,7 @@ using VelraTro.Security.Model.Labor;
 using VelraTro.Security.Upstream.QianNan.Model;
 using VelraTro.Security.Upstream.QianNan.Request;
 using VelraTro.Security.Upstream.QianNan.Response;
+using System;
 using System.Linq;
 
 namespace VelraTro.Security.Upstream.QianNan
@@ -104,6 +105,13 @@ namespace VelraTro.Security.Upstream.QianNan
             }
 
             return result;
+        }
+        /// <summary>
+        /// The person's work type as the platform's code, padded to three digits, and its text.
+        /// </summary>
+        private Tuple<string, string> GetWorkType(PushPersonnelRequest request)
+        {
+            return new Tuple<string, string>(((int)request.WorkType).ToString().PadLeft(3, '0'), request.WorkType.GetText());
         }
         /// <summary>
         /// Sends the first three digits of the bank code. For code 313 two named banks (贵州银行, 贵阳银行)

@@ -632,6 +632,44 @@ namespace VelraTro.Security.Upstream.QianNan
 
             return result;
         }
+        /// <summary>
+        /// Adds the person to the team on the project, or edits the record when the platform
+        /// already has one of the same company.
+        /// </summary>
+        private async Task<bool> UpdateProjectWorkerAsync(PushPersonnelRequest personnel, string teamNo, AuthInfo auth)
+        {
+            var worker = new ProjectWorker
+            {
+                CorpCode = personnel.CorpCode,
+                TeamNo = teamNo,
+                IdCardNumber = personnel.IDCard.IDNum,
+                IsTeamLeader = personnel.IsTeamLeader ? 1 : 0,
+                WorkType = GetWorkType(personnel).Item1,
+                WorkerRole = personnel.IdentityType == 1 ? 2 : 1, // 用工角色：1 农民工，2 管理人员
+                ManagerType = GetManagerType(personnel),
+                Phone = personnel.Phone,
+                EntryTime = personnel.EntryTime.ToString("yyyy-MM-dd HH:mm:ss"),
+                HasContract = personnel.Constract.HasVal() ? 1 : 0,
+                PayrollTopBankCode = GetBankCode(personnel.SalaryAccount),
+                PayrollBankName = GetBankName(personnel.SalaryAccount),
+                PayrollBankCardNumber = personnel.SalaryAccount?.BankCardNum,
+                BankLinkNumber = personnel.SalaryAccount?.BranchNo
+            };
+
+            var workers = await QueryProjectWorkerAsync(personnel.CorpCode, personnel.IDCard.IDNum, auth);
+            var response = workers.Any(item => string.Equals(item.CorpCode, personnel.CorpCode, StringComparison.OrdinalIgnoreCase))
+                ? await RequestServerCommon2<EditProjectWorkerRequest, string>(new EditProjectWorkerRequest(worker), auth)
+                : await RequestServerCommon2<AddProjectWorkerRequest, string>(new AddProjectWorkerRequest(worker), auth);
+            if (response.HasVal() && response.IsSuccessful)
+            {
+                if (response.ResultData.HasVal())
+                {
+                    personnel.OutId = response.ResultData;
+                }
+                await SyncWriteResult(response, personnel);
+            }
+            return response.HasVal() && response.IsSuccessful;
+        }
         private async Task<bool> UpdateProjectWorkerContractAsync(PushPersonnelRequest request, AuthInfo auth)
         {
             bool result = true;

@@ -1,8 +1,6 @@
 using VelraTro.Security.Upstream.QianNan.Model;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
-using VelraTro.Model;
-using VelraTro.Common;
 
 namespace VelraTro.Security.Upstream.QianNan.Request
 {

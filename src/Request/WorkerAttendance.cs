@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 using System;
-using VelraTro.Common;
-using VelraTro.Model;
 using System.ComponentModel.DataAnnotations;
 
 namespace VelraTro.Security.Upstream.QianNan.Request

@@ -1,6 +1,4 @@
 using Newtonsoft.Json;
-using VelraTro.Common;
-using VelraTro.Model;
 
 namespace VelraTro.Security.Upstream.QianNan.Request
 {

@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
-using VelraTro.Common;
-using VelraTro.Model;
 using VelraTro.Security.Upstream.QianNan.Model;
 
 namespace VelraTro.Security.Upstream.QianNan.Request
