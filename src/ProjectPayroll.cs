@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using System;
 using System.Collections.Generic;
 
 namespace VelraTro.Security.Upstream.QianNan
@@ -45,5 +46,18 @@ namespace VelraTro.Security.Upstream.QianNan
         /// </summary>
         [JsonProperty("detailList", DefaultValueHandling = DefaultValueHandling.Ignore, NullValueHandling = NullValueHandling.Ignore)]
         public IEnumerable<ProjectPayrollItem> Items { get; set; }
+
+        /// <summary>
+        /// Payrolls are equal when company, team and month are equal.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            return obj is ProjectPayroll other && CorpCode == other.CorpCode && TeamNo == other.TeamNo && PayMonth == other.PayMonth;
+        }
+
+        public override int GetHashCode()
+        {
+            return HashCode.Combine(CorpCode, TeamNo, PayMonth);
+        }
     }
 }

@@ -194,9 +194,8 @@ namespace VelraTro.Security.Upstream.QianNan
 
                 if (account.BankCode == 313 || account.BankCode == 3130000)
                 {
-                    // Both halves of this condition test the same thing, so only 贵州银行 takes the
-                    // child name.
-                    if (account.ChildBankName.Equals("贵州银行") && account.ChildBankName.Equals("贵州银行"))
+                    // 贵州银行 and 贵阳银行 take the child name.
+                    if (account.ChildBankName.Equals("贵州银行") || account.ChildBankName.Equals("贵阳银行"))
                     {
                         result = account.ChildBankName.Value();
                     }

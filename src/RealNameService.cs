@@ -142,8 +142,7 @@ namespace VelraTro.Security.Upstream.QianNan
         }
         /// <summary>
         /// For each person the order is team, then worker, then project worker, then contract, and
-        /// a failed step skips the remaining steps for that person. A skipped person does not clear
-        /// the returned result, so only a person who passes every step counts toward it.
+        /// a failed step skips the remaining steps for that person and makes the result false.
         /// </summary>
         public override async Task<bool> PushPersonnelAsync(IEnumerable<PushPersonnelRequest> request, AuthInfo auth, CancellationToken cancellationToken = default)
         {
@@ -172,7 +171,7 @@ namespace VelraTro.Security.Upstream.QianNan
                     // A failed team lookup is not cached, so the next person with the same key
                     // tries again.
                     if (!teamNo.HasVal()) // 上传班组失败，直接跳过
-                    { continue; };
+                    { result = false; continue; };
 
                     keyValues.Add(key, teamNo);
                 }
@@ -182,15 +181,15 @@ namespace VelraTro.Security.Upstream.QianNan
                 }
 
                 isSuccess &= await UploadWorkerInfoAsync(personnel, general);
-                if (!isSuccess) continue;
+                if (!isSuccess) { result = false; continue; }
 
                 // 人员应该是提前上传完毕
                 isSuccess &= await UpdateProjectWorkerAsync(personnel, teamNo, general);
-                if (!isSuccess) continue;
+                if (!isSuccess) { result = false; continue; }
 
                 // 同步合同
                 isSuccess &= await UpdateProjectWorkerContractAsync(personnel, general);
-                if (!isSuccess) continue;
+                if (!isSuccess) { result = false; continue; }
 
                 result &= isSuccess;
             }
@@ -211,8 +210,7 @@ namespace VelraTro.Security.Upstream.QianNan
             bool result = true;
             if (request.HasVal())
             {
-                // Grouping on a ProjectPayroll key only merges equal groups if ProjectPayroll
-                // defines value equality. Otherwise every item becomes its own group.
+                // ProjectPayroll's value equality merges the lines of one company, team and month.
                 var grp = request.GroupBy(item => new ProjectPayroll
                 {
                     CorpCode = item.Personnel.CorpCode,
@@ -225,6 +223,7 @@ namespace VelraTro.Security.Upstream.QianNan
                     var payroll = g.Key.Clone<ProjectPayroll>();
                     payroll.Items = g.Select(item => new ProjectPayrollItem
                     {
+                        IdCardNumber = item.Personnel.IDCard.IDNum,
                         PayRollBankCardNumber = item.SalaryAccount.BankCardNum,
                         PayRollBankName = GetBankName(item.SalaryAccount),
                         PayRollBankCode = GetBankCode(item.SalaryAccount),
@@ -233,9 +232,7 @@ namespace VelraTro.Security.Upstream.QianNan
                         IsBackPay = item.PaySalary.IsBackPay ? 1 : 0,
                         BalanceDate = item.PaySalary.PayDate.ToString("yyyy-MM-dd")
                     });
-                    // Payrolls are sent with the caller's own auth, not with the
-                    // general-contractor credentials used elsewhere.
-                    var payrollResult = await RequestServerCommon2<AddProjectPayrollRequest, string>(new AddProjectPayrollRequest(payroll), auth);
+                    var payrollResult = await RequestServerCommon2<AddProjectPayrollRequest, string>(new AddProjectPayrollRequest(payroll), general);
                     result &= payrollResult.HasVal() && payrollResult.IsSuccessful;
 
                     foreach (var item in g)
@@ -792,9 +789,8 @@ namespace VelraTro.Security.Upstream.QianNan
                 return null;
             }
 
-            // The MIME type comes from the URL extension, even though a resized image is always
-            // JPEG. For example, "a.png" resized is labelled png.
-            var result = $"data:{Path.GetExtension(url).ContentType().ToLower()};base64,{base64String}";
+            // A resized image is always JPEG; otherwise the MIME type comes from the URL extension.
+            var result = $"data:{(size.HasValue ? "image/jpeg" : Path.GetExtension(url).ContentType().ToLower())};base64,{base64String}";
             return result;
         }
         #endregion
