@@ -85,10 +85,7 @@ Map("/corpBankInfo/projectCorpInfoBankInfos/addCorpInfoBankInfo", (p, data) =>
 {
     Need(data, "bankCode", "bankName", "bankNumber");
     if (Find(p.Banks, data, "bankNumber") != null) throw new Refusal($"bankNumber {Text(data, "bankNumber")} already exists");
-    var bank = Merge(new JsonObject(), data);
-    bank["bankNo"] = p.Next("B");
-    p.Banks.Add(bank);
-    return bank.DeepClone();
+    return Add(p, p.Banks, data, "bankNo", "B").DeepClone();
 });
 Map("/corpBankInfo/projectCorpInfoBankInfos/editCorpInfoBankInfo", (p, data) =>
     Merge(Find(p.Banks, data, "bankNo") ?? throw new Refusal($"unknown bankNo {Text(data, "bankNo")}"), data).DeepClone());
@@ -97,10 +94,7 @@ Map("/openapi/projectTeamMaster/list", (p, data) => Page(data, p.Teams.Where(tea
 Map("/openapi/projectTeamMaster/add", (p, data) =>
 {
     Need(data, "corpCode", "teamName");
-    var team = Merge(new JsonObject(), data);
-    team["teamNo"] = p.Next("T");
-    p.Teams.Add(team);
-    return Text(team, "teamNo");
+    return Text(Add(p, p.Teams, data, "teamNo", "T"), "teamNo");
 });
 Map("/openapi/projectTeamMaster/edit", (p, data) =>
     Text(Merge(Find(p.Teams, data, "teamNo") ?? throw new Refusal($"unknown teamNo {Text(data, "teamNo")}"), data), "teamNo"));
@@ -126,10 +120,8 @@ Map("/openapi/projectWorker/add", (p, data) =>
     if (Find(p.Teams, data, "teamNo") == null) throw new Refusal($"unknown teamNo {Text(data, "teamNo")}");
     if (Find(p.Workers, data, "idCardNumber") == null) throw new Refusal($"worker {Text(data, "idCardNumber")} has no basic info uploaded");
     if (p.ProjectWorkers.Any(worker => Matches(worker, data, "teamNo", "idCardNumber"))) throw new Refusal($"worker {Text(data, "idCardNumber")} is already on team {Text(data, "teamNo")}");
-    var projectWorker = Merge(new JsonObject(), data);
-    projectWorker["id"] = p.Next("W");
+    var projectWorker = Add(p, p.ProjectWorkers, data, "id", "W");
     projectWorker["status"] ??= 1;
-    p.ProjectWorkers.Add(projectWorker);
     return Text(projectWorker, "id");
 });
 Map("/openapi/projectWorker/edit", (p, data) =>
@@ -145,10 +137,7 @@ Map("/openapi/projectWorkerContract/add", (p, data) =>
 {
     Need(data, "idCardNumber");
     if (Find(p.ProjectWorkers, data, "idCardNumber") == null) throw new Refusal($"worker {Text(data, "idCardNumber")} is not on the project");
-    var contract = Merge(new JsonObject(), data);
-    contract["id"] = p.Next("K");
-    p.Contracts.Add(contract);
-    return Text(contract, "id");
+    return Text(Add(p, p.Contracts, data, "id", "K"), "id");
 });
 
 Map("/openapi/projectPayroll/addProjectPayroll", (p, data) =>
@@ -161,10 +150,7 @@ Map("/openapi/projectPayroll/addProjectPayroll", (p, data) =>
     {
         if (Find(p.ProjectWorkers, line, "idCardNumber") == null) throw new Refusal($"payroll line {Text(line, "idCardNumber")} is not a worker of the project");
     }
-    var payroll = Merge(new JsonObject(), data);
-    payroll["payRollNo"] = p.Next("R");
-    p.Payrolls.Add(payroll);
-    return Text(payroll, "payRollNo");
+    return Text(Add(p, p.Payrolls, data, "payRollNo", "R"), "payRollNo");
 });
 
 app.Run();
@@ -198,6 +184,17 @@ static JsonObject Merge(JsonObject target, JsonObject data)
         target[name] = value?.DeepClone();
     }
     return target;
+}
+
+/// <summary>
+/// Stores a copy of what was sent under the next platform number of its kind.
+/// </summary>
+static JsonObject Add(Project project, List<JsonObject> items, JsonObject data, string numberName, string prefix)
+{
+    var item = Merge(new JsonObject(), data);
+    item[numberName] = project.Next(prefix);
+    items.Add(item);
+    return item;
 }
 
 static JsonObject Page(JsonObject query, IEnumerable<JsonObject> items)
