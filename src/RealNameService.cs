@@ -190,8 +190,6 @@ namespace VelraTro.Security.Upstream.QianNan
                 // 同步合同
                 isSuccess &= await UpdateProjectWorkerContractAsync(personnel, general);
                 if (!isSuccess) { result = false; continue; }
-
-                result &= isSuccess;
             }
 
             return result;
