@@ -31,7 +31,7 @@ namespace VelraTro.Security.Upstream.QianNan
             }
             catch (Exception)
             {
-                result = plainText;
+                throw;
             }
 
             return result;

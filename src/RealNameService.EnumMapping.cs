@@ -115,7 +115,7 @@ namespace VelraTro.Security.Upstream.QianNan
         }
         /// <summary>
         /// Sends the first three digits of the bank code. For code 313 two named banks (贵州银行, 贵阳银行)
-        /// are swapped for platform codes. A null ChildBankName throws in that case.
+        /// are swapped for platform codes.
         /// </summary>
         private string GetBankCode(SalaryAccount account)
         {
@@ -127,7 +127,7 @@ namespace VelraTro.Security.Upstream.QianNan
 
                 if (account.BankCode == 313 || account.BankCode == 3130000)
                 {
-                    if (account.ChildBankName.Equals("贵州银行"))
+                    if (account.ChildBankName == "贵州银行")
                     {
                         result = "ZYCBANK";
                     }
@@ -135,7 +135,7 @@ namespace VelraTro.Security.Upstream.QianNan
 
                 if (account.BankCode == 313 || account.BankCode == 3130000)
                 {
-                    if (account.ChildBankName.Equals("贵阳银行"))
+                    if (account.ChildBankName == "贵阳银行")
                     {
                         result = "GYCB";
                     }
@@ -153,14 +153,14 @@ namespace VelraTro.Security.Upstream.QianNan
 
                 if (account.BankCode == 313 || account.BankCode == 3130000)
                 {
-                    if (account.ChildBankName.Equals("贵州银行"))
+                    if (account.ChildBankName == "贵州银行")
                     {
                         result = "ZYCBANK";
                     }
                 }
                 if (account.BankCode == 313 || account.BankCode == 3130000)
                 {
-                    if (account.ChildBankName.Equals("贵阳银行"))
+                    if (account.ChildBankName == "贵阳银行")
                     {
                         result = "GYCB";
                     }
@@ -195,7 +195,7 @@ namespace VelraTro.Security.Upstream.QianNan
                 if (account.BankCode == 313 || account.BankCode == 3130000)
                 {
                     // 贵州银行 and 贵阳银行 take the child name.
-                    if (account.ChildBankName.Equals("贵州银行") || account.ChildBankName.Equals("贵阳银行"))
+                    if (account.ChildBankName == "贵州银行" || account.ChildBankName == "贵阳银行")
                     {
                         result = account.ChildBankName.Value();
                     }

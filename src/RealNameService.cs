@@ -49,7 +49,7 @@ namespace VelraTro.Security.Upstream.QianNan
             {
                 if (_jsonSettings == null)
                 {
-                    _jsonSettings = new JsonSerializerSettings
+                    var settings = new JsonSerializerSettings
                     {
                         Formatting = Formatting.None,
                         TypeNameHandling = TypeNameHandling.None,
@@ -57,7 +57,8 @@ namespace VelraTro.Security.Upstream.QianNan
                         DateTimeZoneHandling = DateTimeZoneHandling.Local,
                         NullValueHandling = NullValueHandling.Ignore,
                     };
-                    _jsonSettings.Converters.Add(new JsonDateTimeConverter());
+                    settings.Converters.Add(new JsonDateTimeConverter());
+                    _jsonSettings = settings;
                 }
                 return _jsonSettings;
             }
@@ -137,6 +138,7 @@ namespace VelraTro.Security.Upstream.QianNan
 
                 // 总包单位
                 var accountResult = await SetPayrollAccountAsync(item.Salary, general);
+                result &= accountResult;
             }
             return result;
         }
@@ -398,12 +400,10 @@ namespace VelraTro.Security.Upstream.QianNan
                 }
                 else
                 {
-                    // BranchName is trimmed without a null check, so a null BranchName throws
-                    // here.
                     response = new BankInfo
                     {
                         BankCode = bankCode,
-                        BankName = salaryAccount.BranchName.Trim(),
+                        BankName = salaryAccount.BranchName?.Trim(),
                         BankNumber = salaryAccount.BankCardNum.Trim(),
                         BankLinkNumber = salaryAccount.BranchNo?.Trim()
                     };
@@ -471,7 +471,7 @@ namespace VelraTro.Security.Upstream.QianNan
                         value.TeamName = teamName.Trim();
                         isExistsUpdate = true;
                     }
-                    if (personnel.Team.HasVal() && personnel.Team.Name.HasVal() && !string.Equals(value.ResponsiblePersonName, personnel.Team.TeamLeaderName, StringComparison.OrdinalIgnoreCase))
+                    if (personnel.Team.HasVal() && personnel.Team.TeamLeaderName.HasVal() && !string.Equals(value.ResponsiblePersonName, personnel.Team.TeamLeaderName, StringComparison.OrdinalIgnoreCase))
                     {
                         value.ResponsiblePersonName = personnel.Team.TeamLeaderName.Trim();
                         isExistsUpdate = true;
@@ -481,12 +481,12 @@ namespace VelraTro.Security.Upstream.QianNan
                         value.ResponsiblePersonPhone = personnel.Team.TeamLeaderPhone.Trim();
                         isExistsUpdate = true;
                     }
-                    if (personnel.Team.HasVal() && personnel.Team.Name.HasVal() && !string.Equals(value.ResponsiblePersonIdNumber, personnel.Team.TeamLeaderIDNum, StringComparison.OrdinalIgnoreCase))
+                    if (personnel.Team.HasVal() && personnel.Team.TeamLeaderIDNum.HasVal() && !string.Equals(value.ResponsiblePersonIdNumber, personnel.Team.TeamLeaderIDNum, StringComparison.OrdinalIgnoreCase))
                     {
                         value.ResponsiblePersonIdNumber = personnel.Team.TeamLeaderIDNum.Trim();
                         isExistsUpdate = true;
                     }
-                    if (personnel.Team.HasVal() && personnel.Team.Name.HasVal() && !string.Equals(value.ResponsiblePersonIdNumber, personnel.Team.TeamLeaderIDNum, StringComparison.OrdinalIgnoreCase))
+                    if (personnel.Team.HasVal() && personnel.Team.TeamLeaderIDNum.HasVal() && !string.Equals(value.ResponsiblePersonIdNumber, personnel.Team.TeamLeaderIDNum, StringComparison.OrdinalIgnoreCase))
                     {
                         value.ResponsiblePersonIdNumber = personnel.Team.TeamLeaderIDNum.Trim();
                         isExistsUpdate = true;
@@ -540,7 +540,7 @@ namespace VelraTro.Security.Upstream.QianNan
                     {
                         value.TeamName = teamName;
                     }
-                    if (personnel.Team.HasVal() && personnel.Team.Name.HasVal())
+                    if (personnel.Team.HasVal() && personnel.Team.TeamLeaderName.HasVal())
                     {
                         value.ResponsiblePersonName = personnel.Team.TeamLeaderName.Trim();
                     }
@@ -548,11 +548,11 @@ namespace VelraTro.Security.Upstream.QianNan
                     {
                         value.ResponsiblePersonPhone = personnel.Team.TeamLeaderPhone.Trim();
                     }
-                    if (personnel.Team.HasVal() && personnel.Team.Name.HasVal())
+                    if (personnel.Team.HasVal() && personnel.Team.TeamLeaderIDNum.HasVal())
                     {
                         value.ResponsiblePersonIdNumber = personnel.Team.TeamLeaderIDNum.Trim();
                     }
-                    if (personnel.Team.HasVal() && personnel.Team.Name.HasVal())
+                    if (personnel.Team.HasVal() && personnel.Team.TeamLeaderIDNum.HasVal())
                     {
                         value.ResponsiblePersonIdNumber = personnel.Team.TeamLeaderIDNum.Trim();
                     }
@@ -602,8 +602,8 @@ namespace VelraTro.Security.Upstream.QianNan
                     headImageUrl2 = await GetFileBase64UriStringByUrl(personnel.Mugshot.ImageAbsoluteUri(), new Size(100, 100));
                 }
                 // Photograph can hold several URLs separated by ',' or ';'; only the first is
-                // used. A null Photograph throws here.
-                if (personnel.IDCard.HasVal() && personnel.IDCard.Photograph.Split(',', ';')[0].HasVal())
+                // used.
+                if (personnel.IDCard.HasVal() && personnel.IDCard.Photograph.HasVal() && personnel.IDCard.Photograph.Split(',', ';')[0].HasVal())
                 {
                     headImageUrl = await GetFileBase64UriStringByUrl(personnel.IDCard.Photograph?.Split(',', ';')[0].ImageAbsoluteUri(), new Size(100, 100));
                 }

@@ -42,8 +42,12 @@ namespace Backend.Tests
         {
             await _harness.Service.PushProjectAsync(new[] { Harness.Project() }, _harness.Auth);
             var person = Harness.Person("522121198506204513");
+            // A worker without an ID card photo, on a team with neither a leader name nor a leader ID number.
+            var unphotographed = Harness.Person("522601199001011234");
+            unphotographed.IDCard.Photograph = null;
+            unphotographed.Team = new PersonnelTeam { Id = 602, Name = "木工班" };
 
-            Assert.True(await _harness.Service.PushPersonnelAsync(new[] { person }, _harness.Auth));
+            Assert.True(await _harness.Service.PushPersonnelAsync(new[] { person, unphotographed }, _harness.Auth));
 
             Assert.Equal("T000002", person.Team.OutId);
             var team = await _harness.Ask(new QueryTeamRequest(new QueryTeam { PageIndex = 1, PageSize = 50, TeamNo = "T000002" }));
@@ -88,6 +92,8 @@ namespace Backend.Tests
             Assert.NotEqual(text, des);
             Assert.Equal(text, AesEncrypt.Decrypt(aes, "Sec8Demoqn-demo-"));
             Assert.Equal(text, DESEncrypt.Decrypt(des, "Sec8Demo"));
+            // A key too short for DES fails instead of sending the text as it is.
+            Assert.ThrowsAny<ArgumentException>(() => DESEncrypt.Encrypt(text, "Sec8"));
         }
     }
 }

@@ -26,6 +26,7 @@ namespace Backend.Tests
             await _harness.Service.PushPersonnelAsync(new[] { Harness.Person("522121198506204513") }, _harness.Auth);
             var again = Harness.Person("522121198506204513");
             again.Phone = "13900000000";
+            again.Team.TeamLeaderIDNum = null;
 
             Assert.True(await _harness.Service.PushProjectAsync(new[] { Harness.Project("贵阳银行股份有限公司花果园支行") }, _harness.Auth));
             Assert.True(await _harness.Service.PushPersonnelAsync(new[] { again }, _harness.Auth));
@@ -64,6 +65,8 @@ namespace Backend.Tests
             var unnamed = Harness.Person("522601199211083516");
             unnamed.IDCard.Name = null;
 
+            // The platform takes no payroll account without a branch name.
+            Assert.False(await _harness.Service.PushProjectAsync(new[] { Harness.Project(null) }, _harness.Auth));
             Assert.False(await _harness.Service.PushProjectAsync(new[] { project }, _harness.Auth));
             Assert.False(await _harness.Service.PushPersonnelAsync(new[] { unnamed }, _harness.Auth));
             Assert.False(await _harness.Service.PushSalaryAsync(new[] { Harness.Salary(unnamed, "T000009", 11) }, _harness.Auth));

@@ -15,7 +15,11 @@ namespace Newtonsoft.Json.Converters
                 return null;
 
             if (reader.TokenType == JsonToken.Date)
-                return ((DateTime)reader.Value).ToLocalTime();
+            {
+                // A date without a zone is taken as local time, as in the string branch.
+                var date = (DateTime)reader.Value;
+                return date.Kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(date, DateTimeKind.Local) : date.ToLocalTime();
+            }
 
             if (reader.TokenType == JsonToken.Integer)
             {
