@@ -120,7 +120,7 @@ namespace VelraTro.Security.Upstream.QianNan
                             PMName = corp.PMName.HasVal() ? corp.PMName.Trim() : null,
                             PMPhone = corp.PMPhone.HasVal() ? corp.PMPhone.Trim() : null
                         };
-                        var corpResult = await RequestServerCommon2<ProjectCorpRequest, string>(new ProjectCorpRequest(corpInfo), general);
+                        var corpResult = await RequestServerCommonAsync<ProjectCorpRequest, string>(new ProjectCorpRequest(corpInfo), general);
                         // The platform id is written back only when one is returned, so an earlier
                         // OutId survives a failed call.
                         if (corpResult.ResultData.HasVal())
@@ -232,7 +232,7 @@ namespace VelraTro.Security.Upstream.QianNan
                         IsBackPay = item.PaySalary.IsBackPay ? 1 : 0,
                         BalanceDate = item.PaySalary.PayDate.ToString("yyyy-MM-dd")
                     });
-                    var payrollResult = await RequestServerCommon2<AddProjectPayrollRequest, string>(new AddProjectPayrollRequest(payroll), general);
+                    var payrollResult = await RequestServerCommonAsync<AddProjectPayrollRequest, string>(new AddProjectPayrollRequest(payroll), general);
                     result &= payrollResult.HasVal() && payrollResult.IsSuccessful;
 
                     foreach (var item in g)
@@ -393,7 +393,7 @@ namespace VelraTro.Security.Upstream.QianNan
 
                     if (isNeedUpdate)
                     {
-                        var apiResult = await RequestServerCommon2<EditCorpInfoBankInfoRequest, BankInfo>(new EditCorpInfoBankInfoRequest(response), auth);
+                        var apiResult = await RequestServerCommonAsync<EditCorpInfoBankInfoRequest, BankInfo>(new EditCorpInfoBankInfoRequest(response), auth);
                         return apiResult.HasVal() && apiResult.IsSuccessful;
                     }
                     return true;
@@ -407,7 +407,7 @@ namespace VelraTro.Security.Upstream.QianNan
                         BankNumber = salaryAccount.BankCardNum.Trim(),
                         BankLinkNumber = salaryAccount.BranchNo?.Trim()
                     };
-                    var result2 = await RequestServerCommon2<AddCorpInfoBankInfoRequest, BankInfo>(new AddCorpInfoBankInfoRequest(response), auth);
+                    var result2 = await RequestServerCommonAsync<AddCorpInfoBankInfoRequest, BankInfo>(new AddCorpInfoBankInfoRequest(response), auth);
                     return result2.HasVal() && result2.IsSuccessful;
                 }
             }
@@ -510,7 +510,7 @@ namespace VelraTro.Security.Upstream.QianNan
                     {
                         // An edit always resends a default attachment keyed by the team id.
                         value.EntryAttachments = new List<Attachment> { Attachment.GetDefault(personnel.Team.Id.ToString()) };
-                        var pushResult = await RequestServerCommon2<EditTeamRequest, string>(new EditTeamRequest(value), auth);
+                        var pushResult = await RequestServerCommonAsync<EditTeamRequest, string>(new EditTeamRequest(value), auth);
                         if (pushResult.HasVal() && pushResult.IsSuccessful)
                         {
                             // When the edit fails, result stays empty and the caller skips this
@@ -567,7 +567,7 @@ namespace VelraTro.Security.Upstream.QianNan
                         value.EntryAttachments = new List<Attachment> { Attachment.GetDefault(personnel.Team.Id.ToString()) };
                     }
 
-                    var pushResult = await RequestServerCommon2<AddTeamRequest, string>(new AddTeamRequest(value), auth);
+                    var pushResult = await RequestServerCommonAsync<AddTeamRequest, string>(new AddTeamRequest(value), auth);
                     if (pushResult.HasVal() && pushResult.IsSuccessful && pushResult.ResultData.HasVal())
                     {
                         result = pushResult.ResultData;
@@ -621,7 +621,7 @@ namespace VelraTro.Security.Upstream.QianNan
                     UrgentLinkMan = personnel.EmergencyContact,
                     UrgentLinkManPhone = personnel.EmergencyContactPhone
                 };
-                var response = await RequestServerCommon2<UploadWorkerInfoRequest, string>(new UploadWorkerInfoRequest(info), auth);
+                var response = await RequestServerCommonAsync<UploadWorkerInfoRequest, string>(new UploadWorkerInfoRequest(info), auth);
                 return response.HasVal() && response.IsSuccessful && response.ResultData.HasVal();
             }
 
@@ -653,8 +653,8 @@ namespace VelraTro.Security.Upstream.QianNan
 
             var workers = await QueryProjectWorkerAsync(personnel.CorpCode, personnel.IDCard.IDNum, auth);
             var response = workers.Any(item => string.Equals(item.CorpCode, personnel.CorpCode, StringComparison.OrdinalIgnoreCase))
-                ? await RequestServerCommon2<EditProjectWorkerRequest, string>(new EditProjectWorkerRequest(worker), auth)
-                : await RequestServerCommon2<AddProjectWorkerRequest, string>(new AddProjectWorkerRequest(worker), auth);
+                ? await RequestServerCommonAsync<EditProjectWorkerRequest, string>(new EditProjectWorkerRequest(worker), auth)
+                : await RequestServerCommonAsync<AddProjectWorkerRequest, string>(new AddProjectWorkerRequest(worker), auth);
             if (response.HasVal() && response.IsSuccessful)
             {
                 if (response.ResultData.HasVal())
@@ -698,7 +698,7 @@ namespace VelraTro.Security.Upstream.QianNan
                     EndDate = request.Constract.ValidityPeriod.ToString("yyyy-MM-dd"),
                     Attachments = contractImages
                 };
-                var response = await RequestServerCommon2<AddProjectWorkerContractRequest, string>(new AddProjectWorkerContractRequest(contract), auth);
+                var response = await RequestServerCommonAsync<AddProjectWorkerContractRequest, string>(new AddProjectWorkerContractRequest(contract), auth);
                 result = response.HasVal() && response.IsSuccessful;
             }
             return result;
@@ -710,7 +710,7 @@ namespace VelraTro.Security.Upstream.QianNan
 
         private async Task<bool> IsCanUploadDataAsync(AuthInfo auth)
         {
-            var response = await RequestServerCommon2<ProjectQueryRequest, ProjectQueryResult>(new ProjectQueryRequest(), auth);
+            var response = await RequestServerCommonAsync<ProjectQueryRequest, ProjectQueryResult>(new ProjectQueryRequest(), auth);
             _logger.LogInformation($"建信开太平监管平台->{JsonConvert.SerializeObject(response, JsonSettings)}");
 
             // Upload is allowed only when the call returns code "200" and the project apply status
@@ -794,7 +794,7 @@ namespace VelraTro.Security.Upstream.QianNan
         #endregion
 
         #region http请求
-        private async Task<UpstreamResultMessage<TResultData>> RequestServerCommon2<TRequest, TResultData>(TRequest request, AuthInfo auth) where TRequest : BaseRequest
+        private async Task<UpstreamResultMessage<TResultData>> RequestServerCommonAsync<TRequest, TResultData>(TRequest request, AuthInfo auth) where TRequest : BaseRequest
         {
             return await RequestServer<TRequest, TResultData>(request, auth);
         }
