@@ -255,7 +255,7 @@ namespace VelraTro.Security.Upstream.QianNan
 
         #endregion
 
-        #region WinExec extentions
+        #region Platform calls
 
         /// <summary>
         /// Walks pages of 50 recursively until an account number matches, ignoring case and
@@ -294,13 +294,13 @@ namespace VelraTro.Security.Upstream.QianNan
 
             ProjectTeam result = null;
 
-            var result2 = await RequestServerAsync<QueryTeamRequest, PageResponse<ProjectTeam>>(new QueryTeamRequest(new QueryTeam { PageIndex = page, PageSize = 50 }), auth);
-            if (!result2.IsSuccessful || !result2.Result.HasVal() || result2.Result.TotalCount <= 0 || !result2.Result.Rows.HasVal())
+            var response = await RequestServerAsync<QueryTeamRequest, PageResponse<ProjectTeam>>(new QueryTeamRequest(new QueryTeam { PageIndex = page, PageSize = 50 }), auth);
+            if (!response.IsSuccessful || !response.Result.HasVal() || response.Result.TotalCount <= 0 || !response.Result.Rows.HasVal())
                 return null;
-            result = result2.Result.Rows.FirstOrDefault(item => item.CorpCode.HasVal() && item.CorpCode.Trim().Equals(corpCode, StringComparison.OrdinalIgnoreCase) && ((teamType == 2 && item.TeamType == teamType) || (teamType == 1 && item.TeamType == teamType && item.TeamName.HasVal() && item.TeamName.Trim().Equals(teamName, StringComparison.OrdinalIgnoreCase))));
+            result = response.Result.Rows.FirstOrDefault(item => item.CorpCode.HasVal() && item.CorpCode.Trim().Equals(corpCode, StringComparison.OrdinalIgnoreCase) && ((teamType == 2 && item.TeamType == teamType) || (teamType == 1 && item.TeamType == teamType && item.TeamName.HasVal() && item.TeamName.Trim().Equals(teamName, StringComparison.OrdinalIgnoreCase))));
             if (result.HasVal()) return result;
 
-            if (result2.Result.IsHasNextPage)
+            if (response.Result.IsHasNextPage)
             {
                 Thread.Sleep(_sleepTime);
                 result = await QueryTeamAsync(teamName, corpCode, teamType, auth, page + 1);
@@ -340,10 +340,10 @@ namespace VelraTro.Security.Upstream.QianNan
 
                 if (response.Result.IsHasNextPage)
                 {
-                    var items2 = await QueryProjectWorkerAsync(corpCode, idCardNumber, auth, page + 1);
-                    if (items2.HasVal())
+                    var nextPageItems = await QueryProjectWorkerAsync(corpCode, idCardNumber, auth, page + 1);
+                    if (nextPageItems.HasVal())
                     {
-                        result.AddRange(items2);
+                        result.AddRange(nextPageItems);
                     }
                 }
             }
@@ -407,8 +407,8 @@ namespace VelraTro.Security.Upstream.QianNan
                         BankNumber = salaryAccount.BankCardNum.Trim(),
                         BankLinkNumber = salaryAccount.BranchNo?.Trim()
                     };
-                    var result2 = await RequestServerCommonAsync<AddCorpInfoBankInfoRequest, BankInfo>(new AddCorpInfoBankInfoRequest(response), auth);
-                    return result2.HasVal() && result2.IsSuccessful;
+                    var apiResult = await RequestServerCommonAsync<AddCorpInfoBankInfoRequest, BankInfo>(new AddCorpInfoBankInfoRequest(response), auth);
+                    return apiResult.HasVal() && apiResult.IsSuccessful;
                 }
             }
             else
@@ -426,10 +426,10 @@ namespace VelraTro.Security.Upstream.QianNan
             string result = string.Empty;
             if (personnel.HasVal() && personnel.Team.HasVal())
             {
-                var ret = GetWorkType(personnel);
+                var workType = GetWorkType(personnel);
                 // The team name is the leader name, then the work type text, then the team name,
                 // with no separators. The same string is used for both lookup and storage.
-                string teamName = $"{personnel.Team.TeamLeaderName}{ret.Item2}{personnel.Team.Name}";
+                string teamName = $"{personnel.Team.TeamLeaderName}{workType.Item2}{personnel.Team.Name}";
 
                 // Identity type 1 (management staff) uses team type 2; everyone else uses team
                 // type 1.
@@ -595,17 +595,17 @@ namespace VelraTro.Security.Upstream.QianNan
                     return true;
                 }
 
-                string headImageUrl2 = string.Empty;
-                string headImageUrl = string.Empty;
+                string mugshotImageUrl = string.Empty;
+                string idCardImageUrl = string.Empty;
                 if (personnel.Mugshot.HasVal())
                 {
-                    headImageUrl2 = await GetFileBase64UriStringByUrl(personnel.Mugshot.ImageAbsoluteUri(), new Size(100, 100));
+                    mugshotImageUrl = await GetFileBase64UriStringByUrl(personnel.Mugshot.ImageAbsoluteUri(), new Size(100, 100));
                 }
                 // Photograph can hold several URLs separated by ',' or ';'; only the first is
                 // used.
                 if (personnel.IDCard.HasVal() && personnel.IDCard.Photograph.HasVal() && personnel.IDCard.Photograph.Split(',', ';')[0].HasVal())
                 {
-                    headImageUrl = await GetFileBase64UriStringByUrl(personnel.IDCard.Photograph?.Split(',', ';')[0].ImageAbsoluteUri(), new Size(100, 100));
+                    idCardImageUrl = await GetFileBase64UriStringByUrl(personnel.IDCard.Photograph?.Split(',', ';')[0].ImageAbsoluteUri(), new Size(100, 100));
                 }
 
                 var info = new WorkerBasicInfo
@@ -614,7 +614,7 @@ namespace VelraTro.Security.Upstream.QianNan
                     IdCardNumber = personnel.IDCard.IDNum,
                     Nation = personnel.IDCard.Nation.GetText(),
                     Address = personnel.IDCard.Address,
-                    HeadImageUrl = headImageUrl.HasVal() ? headImageUrl : headImageUrl2,  // 优先使用身份证上人脸照片
+                    HeadImageUrl = idCardImageUrl.HasVal() ? idCardImageUrl : mugshotImageUrl,  // 优先使用身份证上人脸照片
                     GrantOrg = personnel.IDCard.Authority,
                     CultureLevelType = ((int)personnel.EducationalLevel).ToString(),
                     PoliticsType = (personnel.PoliticalStatus == PoliticsType.未知 || personnel.PoliticalStatus == PoliticsType.未维护) ? "13" : ((int)personnel.PoliticalStatus).ToString(),
@@ -730,11 +730,11 @@ namespace VelraTro.Security.Upstream.QianNan
 
             if (!string.IsNullOrWhiteSpace(auth.OrgOutId))
             {
-                var ss = auth.OrgOutId.Split(':');
-                if (ss != null && ss.Length == 2)
+                var parts = auth.OrgOutId.Split(':');
+                if (parts != null && parts.Length == 2)
                 {
-                    result.AppKey = ss[0];
-                    result.AppSecret = ss[1];
+                    result.AppKey = parts[0];
+                    result.AppSecret = parts[1];
                 }
             }
 
