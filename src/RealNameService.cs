@@ -788,8 +788,7 @@ namespace VelraTro.Security.Upstream.QianNan
             }
 
             // A resized image is always JPEG; otherwise the MIME type comes from the URL extension.
-            var result = $"data:{(size.HasValue ? "image/jpeg" : Path.GetExtension(url).ContentType().ToLower())};base64,{base64String}";
-            return result;
+            return $"data:{(size.HasValue ? "image/jpeg" : Path.GetExtension(url).ContentType().ToLower())};base64,{base64String}";
         }
         #endregion
 
@@ -851,8 +850,6 @@ namespace VelraTro.Security.Upstream.QianNan
 
         async Task<ResponseResult<TResultData>> RequestServerAsync<TRequest, TResultData>(TRequest request, AuthInfo auth) where TRequest : BaseRequest
         {
-            ResponseResult<TResultData> result = null;
-
             using var client = _clientFactory.CreateClient(ProviderName);
             // Each call sets the endpoint and credentials on the request object itself.
             request.EndPointBaseUri = new Uri(auth.EndPoint);
@@ -861,9 +858,7 @@ namespace VelraTro.Security.Upstream.QianNan
             request.Logger = _logger;
             request.Service = _service;
 
-            result = await client.ExecuteAsyc<ResponseResult<TResultData>>(request, JsonSettings);
-
-            return result;
+            return await client.ExecuteAsyc<ResponseResult<TResultData>>(request, JsonSettings);
         }
 
         #endregion
