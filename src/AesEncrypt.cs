@@ -26,8 +26,8 @@ namespace VelraTro.Security.Upstream.QianNan
             })
             using (var encryptor = aesProvider.CreateEncryptor())
             {
-                var bytes1 = encryptor.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
-                result = Convert.ToBase64String(bytes1, 0, bytes1.Length);
+                var resultArray = encryptor.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
+                result = Convert.ToBase64String(resultArray, 0, resultArray.Length);
             }
 
             return result;
@@ -42,7 +42,7 @@ namespace VelraTro.Security.Upstream.QianNan
 
             encoding = encoding ?? Encoding.UTF8;
             string result = str;
-            var toEncryptArray = Convert.FromBase64String(str);
+            var toDecryptArray = Convert.FromBase64String(str);
             var keyArray = encoding.GetBytes(key);
             using (var aesProvider = new RijndaelManaged
             {
@@ -53,7 +53,7 @@ namespace VelraTro.Security.Upstream.QianNan
             })
             using (var decryptor = aesProvider.CreateDecryptor())
             {
-                var resultArray = decryptor.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
+                var resultArray = decryptor.TransformFinalBlock(toDecryptArray, 0, toDecryptArray.Length);
                 result = encoding.GetString(resultArray);
             }
 
