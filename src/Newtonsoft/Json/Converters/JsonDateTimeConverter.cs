@@ -7,7 +7,7 @@ namespace Newtonsoft.Json.Converters
 {
     internal class JsonDateTimeConverter : DateTimeConverterBase
     {
-        private const string REGEX_NUMBERIC = @"^[+-]?[0-9]+$";
+        private const string REGEX_NUMERIC = @"^[+-]?[0-9]+$";
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
@@ -25,8 +25,8 @@ namespace Newtonsoft.Json.Converters
             {
                 // A null integer value is read as 0, which the seconds branch turns into the Unix
                 // epoch.
-                long helper = (reader.Value != null) ? (long)reader.Value : 0;
-                return ToDateTime(helper);
+                long timestamp = (reader.Value != null) ? (long)reader.Value : 0;
+                return ToDateTime(timestamp);
             }
 
             if (reader.TokenType == JsonToken.String)
@@ -39,8 +39,8 @@ namespace Newtonsoft.Json.Converters
 
                 if (IsNumeric(str))
                 {
-                    var ticks = Convert.ToInt64(str);
-                    return ToDateTime(ticks);
+                    var timestamp = Convert.ToInt64(str);
+                    return ToDateTime(timestamp);
                 }
 
                 if (DateTime.TryParse(str, System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat, System.Globalization.DateTimeStyles.AssumeLocal, out DateTime dateTime))
@@ -56,7 +56,7 @@ namespace Newtonsoft.Json.Converters
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            string helper = string.Empty;
+            string text = string.Empty;
             if (value is DateTime dateTime)
             {
                 // Dates earlier than the SQL minimum are raised to it before formatting, so
@@ -64,14 +64,14 @@ namespace Newtonsoft.Json.Converters
                 if (dateTime < System.Data.SqlTypes.SqlDateTime.MinValue.Value)
                     dateTime = System.Data.SqlTypes.SqlDateTime.MinValue.Value;
 
-                helper = dateTime.ToString("yyyy-MM-dd HH:mm:ss");
+                text = dateTime.ToString("yyyy-MM-dd HH:mm:ss");
             }
             else if (value is DateTimeOffset dateTimeOffset)
             {
                 if (dateTimeOffset.DateTime < System.Data.SqlTypes.SqlDateTime.MinValue.Value)
                     dateTimeOffset = System.Data.SqlTypes.SqlDateTime.MinValue.Value;
 
-                helper = dateTimeOffset.DateTime.ToString("yyyy-MM-dd HH:mm:ss");
+                text = dateTimeOffset.DateTime.ToString("yyyy-MM-dd HH:mm:ss");
             }
             else
             {
@@ -79,20 +79,20 @@ namespace Newtonsoft.Json.Converters
                 throw new Exception("时间格式错误.2");
             }
 
-            writer.WriteValue(helper);
+            writer.WriteValue(text);
         }
 
-        private bool IsNumeric(string helper)
+        private bool IsNumeric(string value)
         {
-            return new Regex(REGEX_NUMBERIC).IsMatch(helper);
+            return new Regex(REGEX_NUMERIC).IsMatch(value);
         }
 
-        private DateTime ToDateTime(long ticks)
+        private DateTime ToDateTime(long timestamp)
         {
             // Values of up to 10 digits are read as Unix seconds and longer ones as milliseconds.
             // For example, 1586476800 (10 digits) is taken as seconds, and 1586476800000 (13
             // digits) as milliseconds.
-            DateTimeOffset dateTimeOffset = ticks.ToString().Length <= 10 ? DateTimeOffset.FromUnixTimeSeconds(ticks) : DateTimeOffset.FromUnixTimeMilliseconds(ticks);
+            DateTimeOffset dateTimeOffset = timestamp.ToString().Length <= 10 ? DateTimeOffset.FromUnixTimeSeconds(timestamp) : DateTimeOffset.FromUnixTimeMilliseconds(timestamp);
             return dateTimeOffset.ToLocalTime().DateTime;
         }
     }
